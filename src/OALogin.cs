@@ -39,6 +39,7 @@ namespace ZENLEREX.Client.OA
             {
                 dsSend.Dispose();
                 MessageWindow.Show(dsReturn.Tables["Exception"].Rows[0]["Message"].ToString().Trim(), StaticVariable.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             if (dsReturn != null)
                 dsReturn.Dispose();
@@ -67,6 +68,7 @@ namespace ZENLEREX.Client.OA
             {
                 dsSend.Dispose();
                 MessageWindow.Show(dsReturn.Tables["Exception"].Rows[0]["Message"].ToString().Trim(), StaticVariable.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             if (dsReturn != null)
                 dsReturn.Dispose();
