@@ -49,7 +49,6 @@ namespace ZENLEREX.Client.OA
         {
 
             string st = "";
-            st = st.Replace("@loginid", StaticVariable.OperationUserCode);
 
             DataSet dsReturn = null;
 
